@@ -14,7 +14,8 @@ namespace obdator.TORVATRO
             // ReadLine throws TimeoutException after 2 s without a newline.
             SerP.ReadTimeout = 2000;
             SerP.Handshake = Handshake.None;
-            SerP.DiscardNull = true;
+            // Mono has no DiscardNull and throws; the port works without it.
+            try { SerP.DiscardNull = true; } catch (System.NotImplementedException) { }
         }
         
         public static void setPortName(string Name)
