@@ -84,8 +84,7 @@ public class PXD
 	private static ushort getErrFlags()
 	{
 		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 72);
-		legacyTelegram.sendRecTele();
-		return legacyTelegram.getU16FromTeleData(16);
+		return legacyTelegram.sendRecTele().getU16FromTeleData(16);
 	}
 
 	public static void clearMemory()
@@ -98,6 +97,7 @@ public class PXD
 
 	public static PXD.PxdRT getRT()
 	{
+		Comm.open();
 		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 71);
 		return new PxdRT(legacyTelegram.sendRecTele());
 	}
@@ -435,7 +435,7 @@ public class PXD
 			array[3, 1] = BaseLineCaption;
 			array[4, 0] = "Peak line";
 			array[4, 1] = PeakLineCaption;
-			array[5, 0] = "Filter";
+			array[5, 0] = "Integral";
 			array[5, 1] = Integral.ToString();
 			return array;
 		}
