@@ -54,7 +54,7 @@ namespace obdator.TORVATRO
 
         private void txtDefaultFolder_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
-            folderBrowser.InitialDirectory = txtDefaultFolder.Text;
+            folderBrowser.SelectedPath = txtDefaultFolder.Text;
             if (folderBrowser.ShowDialog() == DialogResult.OK)
             {
                 Properties.Settings.Default.ReportDirectory = folderBrowser.SelectedPath;
@@ -497,7 +497,7 @@ namespace obdator.TORVATRO
             Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.Line;
             x++;
             Excel.Document.Worksheets[i].Cells[x, y].Value = "CRC error";
-            Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.CRC.ToString();
+            Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.CRC_Err.ToString();
             x++;
             Excel.Document.Worksheets[i].Cells[x, y].Value = "Prio 2 output set";
             Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.Prio2.ToString();
@@ -521,7 +521,7 @@ namespace obdator.TORVATRO
             Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.AISC_SumError.ToString();
             x++;
             Excel.Document.Worksheets[i].Cells[x, y].Value = "Communication error with at least one device";
-            Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.AISC_SumError.ToString();
+            Excel.Document.Worksheets[i].Cells[x, y + 1].Value = PS.Com_Err.ToString();
         }
 
         /// <summary>
