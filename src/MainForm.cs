@@ -461,14 +461,14 @@ namespace obdator.TORVATRO {
 			accGroupReport.Enabled = basic;
 			// The advanced groups are always collapsed here, even when they are enabled.
 			accGroupAdvancedPXD1.Expanded=false;
-			accGroupAdvancedPXD1.Enabled = (int)level >= (int)Crypto.LicenseLevel.advanced;
+			accGroupAdvancedPXD1.Enabled = (int)level >= (int)Crypto.LicenseLevel.Pro;
 			accGroupAdvancedPXD2.Expanded = false;
-			accGroupAdvancedPXD2.Enabled = (int)level >= (int)Crypto.LicenseLevel.advanced;
+			accGroupAdvancedPXD2.Enabled = (int)level >= (int)Crypto.LicenseLevel.Pro;
 			// Calibration is checked separately from the advanced group, so its entries stay
 			// disabled below the calibration level even when the rest of the advanced group is
 			// usable.
-			accElemPXD1Cal.Enabled = (int)level >= (int)Crypto.LicenseLevel.calibration;
-			accElemPXD2Cal.Enabled = (int)level >= (int)Crypto.LicenseLevel.calibration;
+			accElemPXD1Cal.Enabled = (int)level >= (int)Crypto.LicenseLevel.Guru;
+			accElemPXD2Cal.Enabled = (int)level >= (int)Crypto.LicenseLevel.Guru;
 		}
 
 		/// <summary>
@@ -734,7 +734,7 @@ namespace obdator.TORVATRO {
 			tableLayoutPanelBase.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			tableLayoutPanelBase.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
 			tableLayoutPanelBase.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-			tableLayoutPanelBase.Controls.Add(tabMain, 3, 0);
+			tableLayoutPanelBase.Controls.Add(tabMain, 1, 0);
 			tableLayoutPanelBase.Controls.Add(Accordion, 0, 0);
 			tableLayoutPanelBase.Dock = System.Windows.Forms.DockStyle.Fill;
 			tableLayoutPanelBase.Location = new System.Drawing.Point(0, 0);
