@@ -7,7 +7,8 @@ using Xunit;
 
 /// <summary>
 /// Starts socat with the device stand-in (stubs/Device/run-device; build stubs/Device first) on a
-/// pseudo-terminal linked in a fresh folder, and points Comm at it. Needs LD_PRELOAD of
+/// pseudo-terminal linked as a COM name in the working folder, and makes it the stored port, so that
+/// Comm and a MainForm opened by a test both talk to it. Needs LD_PRELOAD of
 /// stubs/pty/libptyshim.so so that Mono's SerialPort opens the pty.
 /// </summary>
 public class DeviceFixture : IDisposable
@@ -20,8 +21,8 @@ public class DeviceFixture : IDisposable
 		string dir = AppDomain.CurrentDomain.BaseDirectory;
 		while (!File.Exists(Path.Combine(dir, "stubs/Device/run-device")))
 			dir = Path.GetDirectoryName(dir) ?? throw new FileNotFoundException("stubs/Device/run-device not found");
-		Port = Path.Combine(Path.GetTempPath(), "obdator-" + Guid.NewGuid().ToString("N"), "COM3");
-		Directory.CreateDirectory(Path.GetDirectoryName(Port));
+		Port = "COM" + Process.GetCurrentProcess().Id;
+		obdator.TORVATRO.Properties.Settings.Default.ComPort = Port;
 		Socat = Process.Start(new ProcessStartInfo("sh", string.Format("\"{0}\" \"{1}\"", Path.Combine(dir, "stubs/Device/run-device"), Port)) { UseShellExecute = false });
 		for (int i = 0; i < 100 && !File.Exists(Port); i++)
 			Thread.Sleep(100);
@@ -37,7 +38,7 @@ public class DeviceFixture : IDisposable
 		Comm.close();
 		Socat.Kill();
 		Socat.WaitForExit();
-		Directory.Delete(Path.GetDirectoryName(Port), true);
+		File.Delete(Port);
 	}
 }
 

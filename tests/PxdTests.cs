@@ -17,13 +17,6 @@ using static DialogTests;
 [Collection("Device")]
 public class PxdTests
 {
-	readonly DeviceFixture Device;
-
-	public PxdTests(DeviceFixture Device)
-	{
-		this.Device = Device;
-	}
-
 	// A failing step shows a message box and waits for a click: this closes such boxes and returns
 	// their captions, so a failure fails the assertion instead of hanging the run.
 	static string Run(Action job)
@@ -45,11 +38,9 @@ public class PxdTests
 
 	static void Click(Form f, string button) => Assert.Equal("", Run(() => Field<SimpleButton>(f, button).PerformClick()));
 
-	// MainForm's Load points Comm at the stored port name; the tests put it back on the stand-in.
-	T Open<T>(T f) where T : Form
+	static T Open<T>(T f) where T : Form
 	{
 		Assert.Equal("", Run(f.Show));
-		Comm.init(Device.Port);
 		return f;
 	}
 

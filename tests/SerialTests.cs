@@ -21,19 +21,23 @@ public class SerialLineTests
 	}
 
 	[Fact]
-	public void ChosenComPortIsSavedAndUsedByComm()
+	public void ComPortListOffersThePortsAndTheChoiceIsSavedAndUsed()
 	{
-		string saved = Settings.Default.ComPort;
-		try
+		using (var form = new MainForm())
 		{
-			Settings.Default.ComPort = "COM7";
-			Comm.setPortName("COM7");
-			Assert.Equal("COM7", Comm.SerP.PortName);
-		}
-		finally
-		{
-			Settings.Default.ComPort = saved;
-			Comm.SerP.PortName = Device.Port;
+			form.Show();
+			var combo = (ComboBoxEdit)form.GetType().GetField("comboPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			Assert.Equal(Device.Port, combo.EditValue);
+			combo.DroppedDown = true;
+			combo.DroppedDown = false;
+			Assert.Equal(System.IO.Ports.SerialPort.GetPortNames(), combo.Properties.Items.Cast<string>());
+			combo.EditValue = Device.Port + "X";
+			Assert.Equal(Device.Port + "X", Settings.Default.ComPort);
+			Assert.ThrowsAny<Exception>(() => LOG.getOverview());
+			combo.EditValue = Device.Port;
+			Settings.Default.Reload();
+			Assert.Equal(Device.Port, Settings.Default.ComPort);
+			Assert.Equal("1700123", LOG.getOverview().SN);
 		}
 	}
 
