@@ -1,19 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using obdator.TORVATRO;
 using Xunit;
+using static Ui;
 
 /// <summary>
 /// The rules the jobs rest on, without the device.
 /// </summary>
 public class DialogTests
 {
-	internal static T Field<T>(object o, string name) =>
-		(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
 	// The LOG page, where the event table and its buttons are, as the LOG menu leaves it.
 	internal static void ShowLogPage(MainForm form) =>
 		Field<DevExpress.XtraTab.XtraTabControl>(form, "tabMain").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "pageLOG");

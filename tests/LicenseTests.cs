@@ -1,17 +1,14 @@
-using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using obdator.TORVATRO;
 using obdator.TORVATRO.Properties;
 using Xunit;
+using static Ui;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class LicenseTests
 {
-	static T Field<T>(object o, string name) =>
-		(T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
 	[Fact]
 	public void CheckNodeLicenseRefusesWrongAndEmptyCodes()
 	{

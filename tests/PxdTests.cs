@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using obdator.TORVATRO;
 using Xunit;
+using static Ui;
 using static DialogTests;
 
 /// <summary>
@@ -17,25 +18,6 @@ using static DialogTests;
 [Collection("Device")]
 public class PxdTests
 {
-	// A failing step shows a message box and waits for a click: this closes such boxes and returns
-	// their captions, so a failure fails the assertion instead of hanging the run.
-	static string Run(Action job)
-	{
-		var boxes = new List<string>();
-		var t = new Timer { Interval = 300 };
-		t.Tick += (s, e) =>
-		{
-			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
-			{
-				boxes.Add("box [" + f.Text + "]");
-				f.Close();
-			}
-		};
-		t.Start();
-		try { job(); } finally { t.Dispose(); }
-		return string.Join("; ", boxes);
-	}
-
 	static void Click(Form f, string button) => Assert.Equal("", Run(() => Field<SimpleButton>(f, button).PerformClick()));
 
 	static T Open<T>(T f) where T : Form
@@ -93,8 +75,7 @@ public class PxdTests
 			var flags = new List<int>();
 			foreach (int pxd in new[] { 1, 2 })
 			{
-				MethodInfo overview = typeof(MainForm).GetMethod($"accElemPXD{pxd}Overview_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-				Assert.Equal("", Run(() => overview.Invoke(form, new object[] { null, EventArgs.Empty })));
+				Assert.Equal("", Handler(form, $"accElemPXD{pxd}Overview_Click"));
 				var ov = (PXD.Overview)Field<PropertyGridControl>(form, $"propertyGridPXD{pxd}").SelectedObject;
 				Assert.Equal(pxd == 1, ov is PXD.OverviewV1);
 				Assert.Equal(pxd == 1, string.CompareOrdinal(ov.Version, "V2.00") < 0);

@@ -1,11 +1,15 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
+using System.Collections.Generic;
+using System.Drawing;
 using DevExpress.XtraEditors;
 using obdator.TORVATRO;
 using obdator.TORVATRO.Properties;
+using DevExpress.XtraVerticalGrid;
+
 using Xunit;
+using static Ui;
 
 /// <summary>
 /// The jobs that run over the serial line, against the device stand-in.
@@ -26,7 +30,7 @@ public class SerialLineTests
 		using (var form = new MainForm())
 		{
 			form.Show();
-			var combo = (ComboBoxEdit)form.GetType().GetField("comboPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+			var combo = Field<ComboBoxEdit>(form, "comboPort");
 			Assert.Equal(Device.Port, combo.EditValue);
 			combo.DroppedDown = true;
 			combo.DroppedDown = false;
@@ -61,34 +65,51 @@ public class SerialLineTests
 	}
 
 	[Fact]
-	public void AiscScanFindsTheActiveUnitsAndRefreshKeepsThem()
+	public void AiscScanShowsTheActiveUnitsColouredAndRefreshRereadsThem()
 	{
-		var list = AISC.getActiveAISC();
-		Assert.Subset(list.Select(s => s.Address).ToHashSet(), new[] { 1, 4, 7, 12, 19 }.ToHashSet());
-		Assert.DoesNotContain(list, s => s.Address == 2);
-		var u7 = list.Single(s => s.Address == 7);
-		Assert.True(u7.Ign1Err && u7.PressErr);
-		Assert.Equal(ChargeStatus.Error, u7.Charge);
-		AISC.refreshActiveAISC();
-		Assert.Equal(4117, list.Single(s => s.Address == 4).SN);
-		Assert.Equal(LockStatus.Locked, list.Single(s => s.Address == 4).Lock);
+		using (var form = new MainForm())
+		{
+			form.Show();
+			Assert.Equal("", Handler(form, "accElemScanAISC_Click"));
+			var grid = Field<VGridControl>(form, "VGrid");
+			var list = (List<StatusAISC>)grid.DataSource;
+			Assert.Subset(list.Select(s => s.Address).ToHashSet(), new[] { 1, 4, 7, 12, 19 }.ToHashSet());
+			Assert.DoesNotContain(list, s => s.Address == 2);
+			var u7 = list.Single(s => s.Address == 7);
+			Assert.True(u7.Ign1Err && u7.PressErr);
+			Assert.Equal(ChargeStatus.Error, u7.Charge);
+			// Charged and Off green, Discharged and Locked blue, the other states salmon.
+			using (var bmp = new Bitmap(grid.Width, grid.Height))
+			{
+				form.Refresh();
+				System.Windows.Forms.Application.DoEvents();
+				Graphics.FromImage(bmp).CopyFromScreen(grid.PointToScreen(Point.Empty), Point.Empty, grid.Size);
+				var seen = new HashSet<int>();
+				for (int x = 0; x < bmp.Width; x += 4)
+					for (int y = 0; y < bmp.Height; y += 4)
+						seen.Add(bmp.GetPixel(x, y).ToArgb());
+				Assert.Subset(seen, new[] { Color.LightGreen, Color.LightBlue, Color.LightSalmon }.Select(c => c.ToArgb()).ToHashSet());
+			}
+			var before = list.ToArray();
+			Assert.Equal("", Handler(form, "accElemRefreshAISC_Click"));
+			Assert.All(list.Zip(before, (now, was) => now != was && now.Address == was.Address && now.SN == was.SN), Assert.True);
+		}
 	}
 
 	[Fact]
 	public void ProgrammedAddressShowsAtTheNextScanAndNoPortShowsTheError()
 	{
-		Func<object, string, object> field = (o, n) => o.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		using (var dlg = new ProgDMUAdr())
 		{
 			dlg.Show();
-			var result = (TextEdit)field(dlg, "txtResult");
-			((ComboBoxEdit)field(dlg, "comboAddress")).EditValue = 16;
-			((SimpleButton)field(dlg, "btnProgram")).PerformClick();
+			var result = Field<TextEdit>(dlg, "txtResult");
+			Field<ComboBoxEdit>(dlg, "comboAddress").EditValue = 16;
+			Field<SimpleButton>(dlg, "btnProgram").PerformClick();
 			Assert.Equal("Unit SN 5123 now at address 16", result.Text);
 			Assert.Contains(AISC.getActiveAISC(), s => s.Address == 16 && s.SN == 5123);
 
 			Comm.SerP.PortName = Device.Port + ".none";
-			((SimpleButton)field(dlg, "btnProgram")).PerformClick();
+			Field<SimpleButton>(dlg, "btnProgram").PerformClick();
 			Comm.SerP.PortName = Device.Port;
 			Assert.DoesNotContain("SN", result.Text);
 			Assert.NotEmpty(result.Text);

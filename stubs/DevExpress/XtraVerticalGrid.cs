@@ -155,7 +155,7 @@ namespace DevExpress.XtraVerticalGrid {
 				var r = grid.Rows[grid.Rows.Add()];
 				r.Cells[0].Value = row.Properties.Caption;
 				for (int i = 0; i < n; i++) {
-					r.Cells[i + 1].Value = GetCellValue(row, i);
+					r.Cells[i + 1].Value = GetCellValue(row, i)?.ToString();
 					var e = new GetCustomRowCellStyleEventArgs(row, i);
 					RecordCellStyle?.Invoke(this, e);
 					if (!e.Appearance.BackColor.IsEmpty) r.Cells[i + 1].Style.BackColor = e.Appearance.BackColor;

@@ -1,5 +1,5 @@
 // Stand-in for the LOG, the two PXDs behind it and the fire Panel with its AISC units: answers
-// each telegram line of /work/shared/protocol.md read on stdin (socat joins stdin and stdout to a
+// each telegram line of ../shared/protocol.md read on stdin (socat joins stdin and stdout to a
 // pseudo-terminal, see run-device) from its own state, on stdout. A line that does not parse or
 // has a wrong checksum, an unknown command and a PXD telegram on channel 0 get no answer.
 using System;
