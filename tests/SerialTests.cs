@@ -37,27 +37,27 @@ public class SerialLineTests
 			Assert.Equal(System.IO.Ports.SerialPort.GetPortNames(), combo.Properties.Items.Cast<string>());
 			combo.EditValue = Device.Port + "X";
 			Assert.Equal(Device.Port + "X", Settings.Default.ComPort);
-			Assert.ThrowsAny<Exception>(() => LOG.getOverview());
+			Assert.Equal("box [Error]", Handler(form, "accElemLOGOverview_Click"));
+			Assert.Null(Field<PropertyGridControl>(form, "propGridLOG").SelectedObject);
 			combo.EditValue = Device.Port;
 			Settings.Default.Reload();
 			Assert.Equal(Device.Port, Settings.Default.ComPort);
-			Assert.Equal("1700123", LOG.getOverview().SN);
+			Assert.Equal("", Handler(form, "accElemLOGOverview_Click"));
+			var log = (LOG.StatusLOG)Field<PropertyGridControl>(form, "propGridLOG").SelectedObject;
+			Assert.Equal(new[] { "1700123", "3A7C", "PXD1 OR PXD2" }, new[] { log.SN, log.CRC, log.Config });
 		}
-	}
-
-	[Fact]
-	public void LogOverviewReadsIdentityAndDipSwitch()
-	{
-		var s = LOG.getOverview();
-		Assert.Equal("1700123", s.SN);
-		Assert.Equal("3A7C", s.CRC);
-		Assert.Equal("PXD1 OR PXD2", s.Config);
 	}
 
 	[Fact]
 	public void PanelStatusReadsFlagsAndLine()
 	{
-		var s = Panel.getStatusPanel();
+		Panel.StatusPanel s;
+		using (var form = new MainForm())
+		{
+			form.Show();
+			Assert.Equal("", Handler(form, "accElemPanleOverview_Click"));
+			s = (Panel.StatusPanel)Field<PropertyGridControl>(form, "propGridPanel").SelectedObject;
+		}
 		Assert.Equal("3107", s.SN);
 		Assert.Equal("Armed", s.Line);
 		Assert.True(s.AISC_SumError && s.Com_Err && s.Mec_Locked);
