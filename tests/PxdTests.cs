@@ -46,6 +46,15 @@ public class PxdTests
 			Assert.InRange(used, 1, 509);
 			Assert.All(events.Skip(used), e => Assert.Equal(new DateTime(0), e.TimeStamp));
 			Assert.Equal(events.Select(e => e.TimeStamp).OrderByDescending(t => t), events.Select(e => e.TimeStamp));
+
+			// Abort during the download keeps what arrived.
+			var abort = new Timer { Interval = 500 };
+			abort.Tick += (s, e) => Application.OpenForms.OfType<Progress>().FirstOrDefault()?.CancelButton.PerformClick();
+			abort.Start();
+			Click(form, "btnLoadEvents");
+			abort.Dispose();
+			events = (LogEntry[])Field<DevExpress.XtraGrid.GridControl>(form, "gridEvents").DataSource;
+			Assert.InRange(events.Length, 1, 509);
 		}
 	}
 
@@ -87,6 +96,12 @@ public class PxdTests
 				flags.Add(f);
 			}
 			Assert.Contains(flags, f => f != 0);
+			// No answer: the error is shown and no memory can be opened from the old overview.
+			Comm.SerP.PortName = "COM-none";
+			Assert.Equal("box [Error]", Handler(form, "accElemPXD2Overview_Click"));
+			Comm.SerP.PortName = obdator.TORVATRO.Properties.Settings.Default.ComPort;
+			Assert.Null(Field<PropertyGridControl>(form, "propertyGridPXD2").SelectedObject);
+			Assert.False(Field<SimpleButton>(form, "btnPxd2Mem1").Enabled);
 		}
 	}
 
