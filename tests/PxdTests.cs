@@ -48,7 +48,7 @@ public class PxdTests
 			Assert.Equal(events.Select(e => e.TimeStamp).OrderByDescending(t => t), events.Select(e => e.TimeStamp));
 
 			// Abort during the download keeps what arrived.
-			var abort = new Timer { Interval = 500 };
+			var abort = new Timer { Interval = 1 };
 			abort.Tick += (s, e) => Application.OpenForms.OfType<Progress>().FirstOrDefault()?.CancelButton.PerformClick();
 			abort.Start();
 			Click(form, "btnLoadEvents");
