@@ -28,14 +28,13 @@ namespace DevExpress.XtraWaitForm {
 namespace DevExpress.XtraSplashScreen {
 	/// <summary>
 	/// Shows a wait form of the given type without blocking (ShowWaitForm), passes text to its
-	/// public SetDescription method, and closes it (CloseWaitForm, harmless when none is shown).
+	/// SetDescription, and closes it (CloseWaitForm, harmless when none is shown).
 	/// </summary>
 	public class SplashScreenManager : Component {
 		readonly Type formType;
 		Form form;
 		public SplashScreenManager(Form parentForm, Type waitFormType, bool useFadeIn, bool useFadeOut) { formType = waitFormType; }
 		public int ClosingDelay { get; set; }
-		public bool IsSplashFormVisible => form != null;
 		public void ShowWaitForm() {
 			if (form != null) return;
 			form = (Form)Activator.CreateInstance(formType);
@@ -44,7 +43,7 @@ namespace DevExpress.XtraSplashScreen {
 		}
 		public void SetWaitFormDescription(string description) {
 			if (form == null) return;
-			form.GetType().GetMethod("SetDescription", new[] { typeof(string) })?.Invoke(form, new object[] { description });
+			(form as XtraWaitForm.WaitForm)?.SetDescription(description);
 			Application.DoEvents();
 		}
 		public void CloseWaitForm() {
