@@ -16,8 +16,9 @@ namespace obdator.TORVATRO
             // Each unit is polled at 0x40 plus its zero-based index, so index 0..19 covers bytes
             // 0x40..0x53.
             var T = new LegacyTelegram(120, (byte)(0x40 + Index));
-            var R = T.sendRecTele();
-            Comm.close();
+            LegacyTelegram R;
+            try { R = T.sendRecTele(); }
+            finally { Comm.close(); }
             // The returned status always carries Address = Index + 1, so the displayed address is
             // one-based.
             return new StatusAISC(R, Index);

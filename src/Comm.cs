@@ -21,7 +21,7 @@ namespace obdator.TORVATRO
         public static void setPortName(string Name)
         {
             if (SerP != null && Name != null)
-                SerP.PortName = Properties.Settings.Default.ComPort;
+                SerP.PortName = Name;
         }
         
         public static void open()

@@ -347,10 +347,11 @@ namespace obdator.TORVATRO {
 					try {
 						LOG.setComChannel(0);
 					} catch { }
+					return;
 				} finally {
 					splashMgr.CloseWaitForm();
-					System.Windows.Forms.MessageBox.Show(string.Format("PXD{0} memories cleared", PXD12));
 				}
+				System.Windows.Forms.MessageBox.Show(string.Format("PXD{0} memories cleared", PXD12));
 			}
 		}
 		private void accElemClearMemPXD1_Click(object sender, EventArgs e) {

@@ -484,8 +484,9 @@ public class PXD
 				Prog = new Progress($"Downloading pressure curve {MemIndex + 1} from PXD{PXD12}", min, min + 32 - 1);
 				Prog.DoWork += Prog_DoWork;
 				Prog.ShowDialog();
+				Comm.close();
 				// Abort becomes an AbortException and No becomes an Exception carrying the
-				// dialog's error text. OK and every other result go on to close the link.
+				// dialog's error text; the link is closed before either.
 				switch (Prog.DialogResult)
 				{
 				case DialogResult.Abort:
@@ -499,7 +500,6 @@ public class PXD
 					}
 					break;
 				}
-				Comm.close();
 				System.Threading.Thread.Sleep(500);
 			}
 			else

@@ -117,7 +117,7 @@ namespace obdator.TORVATRO {
         private void btnStart_Click(object sender, EventArgs e)
         {
 
-            SW.Start();
+            SW.Restart();
             SignalPlot.clear();
 
             // The start values are replaced by the first reading above 0 or below 9999.

@@ -134,7 +134,7 @@ namespace obdator.TORVATRO
             {
                 labLOGOverviewStatus.Text = "Data present";
             }
-            if (!Excel.Document.Worksheets[0].Cells[12, 0].Value.IsEmpty)     //LOG events?
+            if (!Excel.Document.Worksheets[0].Cells[11, 0].Value.IsEmpty)     //LOG events?
             {
                 labLOGEventStatus.Text = "Data present";
             }

@@ -117,6 +117,13 @@ public class PxdTests
 		var block = Raw(90, 67, (ushort)(recorded * 32 + 5));
 		var none = new PXD.SignalMemory();
 		none.loadFromPXD(1, empty);
+		// An aborted download closes the link too.
+		var abort = new Timer { Interval = 1 };
+		abort.Tick += (s, e) => Application.OpenForms.OfType<Progress>().FirstOrDefault()?.CancelButton.PerformClick();
+		abort.Start();
+		Assert.Throws<AbortException>(() => new PXD.SignalMemory().loadFromPXD(1, recorded));
+		abort.Dispose();
+		Assert.False(Comm.SerP.IsOpen);
 		LOG.setComChannel(0);
 
 		Assert.All(sm.Signal, p => Assert.NotNull(p));
@@ -240,10 +247,16 @@ public class PxdTests
 	}
 
 	[Fact]
-	public void ClearMemoriesEmptiesAllFour()
+	public void ClearMemoriesEmptiesAllFourAndAFailureIsNotReportedAsCleared()
 	{
+		using (var form = Open(new MainForm()))
+		{
+			Assert.Equal("box [Confirmation required]; box []", Handler(form, "accElemClearMemPXD2_Click"));
+			Comm.SerP.PortName = "COM-none";
+			Assert.Equal("box [Confirmation required]; box [Error]", Handler(form, "accElemClearMemPXD2_Click"));
+			Comm.SerP.PortName = obdator.TORVATRO.Properties.Settings.Default.ComPort;
+		}
 		LOG.setComChannel(2);
-		PXD.clearMemory();
 		var ov = PXD.getPxdOverview();
 		LOG.setComChannel(0);
 		Assert.Equal(new[] { "empty", "empty", "empty", "empty" }, new[] { ov.Increment1, ov.Increment2, ov.Increment3, ov.Increment4 });

@@ -112,7 +112,7 @@ public class ReportTests : IDisposable
 		using (var wb = new XLWorkbook(Template))
 		{
 			wb.Worksheet(1).Cell("A6").Value = "LOG overview";
-			wb.Worksheet(1).Cell("A13").Value = "event";
+			wb.Worksheet(1).Cell("A12").Value = "event";
 			wb.Worksheet(2).Cell("A26").Value = "PXD1 signals";
 			wb.Worksheet(3).Cell("B6").Value = "not the first cell";
 			wb.Worksheet(4).Cell("A22").Value = "DMU status:";

@@ -108,9 +108,9 @@ public class SerialLineTests
 			Assert.Equal("Unit SN 5123 now at address 16", result.Text);
 			Assert.Contains(AISC.getActiveAISC(), s => s.Address == 16 && s.SN == 5123);
 
-			Comm.SerP.PortName = Device.Port + ".none";
+			Comm.setPortName(Device.Port + ".none");
 			Field<SimpleButton>(dlg, "btnProgram").PerformClick();
-			Comm.SerP.PortName = Device.Port;
+			Comm.setPortName(Device.Port);
 			Assert.DoesNotContain("SN", result.Text);
 			Assert.NotEmpty(result.Text);
 		}

@@ -26,7 +26,11 @@ static class Ui
 			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Assembly == typeof(Form).Assembly).ToList())
 			{
 				boxes.Add("box [" + f.Text + "]");
-				f.Close();
+				// A confirmation is answered with its default button, OK.
+				if (f.AcceptButton != null)
+					f.AcceptButton.PerformClick();
+				else
+					f.Close();
 			}
 		};
 		t.Start();
