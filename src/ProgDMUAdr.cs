@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,7 +12,6 @@ namespace obdator.TORVATRO
     /// </summary>
     public class ProgDMUAdr : Form
     {
-        private IContainer components = null;
         private LabelControl labelControl1;
         private ComboBoxEdit comboAddress;
         private SimpleButton btnProgram;
@@ -47,13 +45,6 @@ namespace obdator.TORVATRO
             {
                 Comm.close();
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && this.components != null)
-                this.components.Dispose();
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

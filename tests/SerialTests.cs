@@ -10,6 +10,7 @@ using DevExpress.XtraVerticalGrid;
 
 using Xunit;
 using static Ui;
+using static DialogTests;
 
 /// <summary>
 /// The jobs that run over the serial line, against the device stand-in.
@@ -136,13 +137,6 @@ public class SerialLineTests
 /// </summary>
 public class TelegramRuleTests
 {
-	static LegacyTelegram tele(params byte[] Data)
-	{
-		var T = new LegacyTelegram(0, 0) { DataLength = Data.Length };
-		Data.CopyTo(T.Data, 0);
-		return T;
-	}
-
 	[Fact]
 	public void TelegramLineCarriesHexFieldsAndChecksum()
 	{
@@ -159,7 +153,7 @@ public class TelegramRuleTests
 	[Fact]
 	public void WordsAreLittleEndian()
 	{
-		var T = tele(0x34, 0x12, 0x78, 0x56);
+		var T = Tele(0, 0x34, 0x12, 0x78, 0x56);
 		Assert.Equal(0x1234, T.getU16FromTeleData(0));
 		Assert.Equal(0x56781234u, T.getU32FromTeleData(0));
 		Assert.Equal(0, T.getU16FromTeleData(4));
@@ -171,17 +165,17 @@ public class TelegramRuleTests
 	public void StatusBitsAreDecoded()
 	{
 		// LOG: DIP switch bits 1-3 only, so 0xFFF5 selects 4.
-		var L = new LOG.StatusLOG(tele(0x40, 0xE2, 0x01, 0x00, 0xF5, 0xFF, 0xD7, 0x00, 0xAF, 0x00));
+		var L = new LOG.StatusLOG(Tele(0, 0x40, 0xE2, 0x01, 0x00, 0xF5, 0xFF, 0xD7, 0x00, 0xAF, 0x00));
 		Assert.Equal(new[] { "123456", "PXD1 AND Master", "AF" }, new[] { L.SN, L.Config, L.CRC });
 
 		// Panel: status word 0x2A05.
-		var P = new Panel.StatusPanel(tele(1, 0, 0, 0, 0, 0, 0x05, 0x2A));
+		var P = new Panel.StatusPanel(Tele(0, 1, 0, 0, 0, 0, 0, 0x05, 0x2A));
 		Assert.Equal(new[] { true, false, true, false }, new[] { P.AISC_SumError, P.CRC_Err, P.HW_Err, P.Com_Err });
 		Assert.Equal(new[] { false, true, false, true }, new[] { P.Mec_Locked, P.El_Locked, P.Ready, P.Prio2 });
 		Assert.Equal("Fired", P.Line);
 
 		// AISC: byte 2 0xA5, byte 3 0x1C.
-		var A = new StatusAISC(tele(0x39, 0x30, 0xA5, 0x1C), 5);
+		var A = new StatusAISC(Tele(0, 0x39, 0x30, 0xA5, 0x1C), 5);
 		Assert.Equal(6, A.Address);
 		Assert.Equal(12345, A.SN);
 		Assert.Equal(new[] { true, true, false, true, true, true }, new[] { A.Active, A.ComErr, A.Ign1Err, A.Ign2Err, A.CRCErr, A.PressErr });
