@@ -46,13 +46,13 @@ public class PXD
 		return result;
 	}
 
-	public static PXD.Overview getPxdOverview()
+	public static Overview getPxdOverview()
 	{
 		Comm.open();
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 68);
+		LegacyTelegram T = new LegacyTelegram(90, 68);
 		Overview result;
-		LegacyTelegram legacyTelegram2 = legacyTelegram.sendRecTele();
-		ushort version = legacyTelegram2.getU16FromTeleData(4);
+		LegacyTelegram R = T.sendRecTele();
+		ushort version = R.getU16FromTeleData(4);
 		// Keeps a 300 ms gap between two consecutive requests on the link.
 		System.Threading.Thread.Sleep(300);
 		ushort errFlags = getErrFlags();
@@ -61,7 +61,7 @@ public class PXD
 		// integral.
 		if (version < 200)
 		{
-			result = new OverviewV1(legacyTelegram2, errFlags);
+			result = new OverviewV1(R, errFlags);
 			// The filter is not part of the overview telegram, so it needs its own request while
 			// the link is still open.
 			ushort filter = getFilter();
@@ -69,7 +69,7 @@ public class PXD
 		}
 		else
 		{
-			result = new OverviewV2(legacyTelegram2, errFlags);
+			result = new OverviewV2(R, errFlags);
 		}
 		Comm.close();
 		return result;
@@ -77,35 +77,35 @@ public class PXD
 
 	public static ushort getFilter()
 	{
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 66);
-		return legacyTelegram.sendRecTele().getU16FromTeleData(0);
+		LegacyTelegram T = new LegacyTelegram(90, 66);
+		return T.sendRecTele().getU16FromTeleData(0);
 	}
 
 	private static ushort getErrFlags()
 	{
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 72);
-		return legacyTelegram.sendRecTele().getU16FromTeleData(16);
+		LegacyTelegram T = new LegacyTelegram(90, 72);
+		return T.sendRecTele().getU16FromTeleData(16);
 	}
 
 	public static void clearMemory()
 	{
 		Comm.open();
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 69);
-		legacyTelegram.sendRecTele();
+		LegacyTelegram T = new LegacyTelegram(90, 69);
+		T.sendRecTele();
 		Comm.close();
 	}
 
-	public static PXD.PxdRT getRT()
+	public static PxdRT getRT()
 	{
 		Comm.open();
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 71);
-		return new PxdRT(legacyTelegram.sendRecTele());
+		LegacyTelegram T = new LegacyTelegram(90, 71);
+		return new PxdRT(T.sendRecTele());
 	}
 
-	public static PXD.Calibration getCalibration()
+	public static Calibration getCalibration()
 	{
-		LegacyTelegram legacyTelegram = new LegacyTelegram(90, 72);
-		return new Calibration(legacyTelegram.sendRecTele());
+		LegacyTelegram T = new LegacyTelegram(90, 72);
+		return new Calibration(T.sendRecTele());
 	}
 
 	public class Settings
@@ -139,7 +139,7 @@ public class PXD
 		}
 	}
 
-	public class SettingsV1 : PXD.Settings
+	public class SettingsV1 : Settings
 	{
 		public static readonly Option[] FilterItems = new Option[5]
 		{
@@ -174,43 +174,42 @@ public class PXD
 		public void writeToPXD()
 		{
 			Comm.open();
-			LegacyTelegram legacyTelegram = new LegacyTelegram(90, 64)
+			LegacyTelegram T = new LegacyTelegram(90, 64)
 			{
 				DataLength = 12
 			};
-			legacyTelegram.setU16InTeleData(0, BaseClock);
-			legacyTelegram.setU16InTeleData(2, DeltaP);
-			legacyTelegram.setU16InTeleData(4, DeltaT);
-			legacyTelegram.setU16InTeleData(6, Pstat);
-			legacyTelegram.setU16InTeleData(8, base.Pmax);
-			legacyTelegram.setU16InTeleData(10, base.Pmin);
-			legacyTelegram.setU16InTeleData(12, 0);
-			legacyTelegram.sendRecTele();
+			T.setU16InTeleData(0, BaseClock);
+			T.setU16InTeleData(2, DeltaP);
+			T.setU16InTeleData(4, DeltaT);
+			T.setU16InTeleData(6, Pstat);
+			T.setU16InTeleData(8, Pmax);
+			T.setU16InTeleData(10, Pmin);
+			T.setU16InTeleData(12, 0);
+			T.sendRecTele();
 			// The filter goes in a second telegram after the main settings, while the link opened
 			// above is still open.
-			LegacyTelegram legacyTelegram2 = new LegacyTelegram(90, 65, Filter);
-			legacyTelegram2.sendRecTele();
+			LegacyTelegram filterTele = new LegacyTelegram(90, 65, Filter);
+			filterTele.sendRecTele();
 			Comm.close();
 		}
 
 		public override string ToString()
 		{
-			StringBuilder obj = new StringBuilder();
-			object[] array = new object[1] { BaseClock };
-			obj.Append("PXD settings V1:\r\n" + string.Format("Base clock: {0} [(x + 1) * 0.5 ms]\r\n", array));
-			obj.Append(string.Format("Delta P: {0} [mbar]\r\n", DeltaP));
+			StringBuilder text = new StringBuilder();
+			text.Append("PXD settings V1:\r\n" + string.Format("Base clock: {0} [(x + 1) * 0.5 ms]\r\n", BaseClock));
+			text.Append(string.Format("Delta P: {0} [mbar]\r\n", DeltaP));
 			// DeltaT counts base-clock ticks. Example: DeltaT 20 with BaseClock 3 gives 20 * 4 *
 			// 0.5 = 40 ms.
-			obj.Append(string.Format("Delta T: {0} [{1} ms]\r\n", DeltaT, (double)DeltaT * (double)(BaseClock + 1) * 0.5));
-			obj.Append(string.Format("Pstat: {0} [mbar]\r\n", Pstat));
-			obj.Append(string.Format("Pmax: {0} [mbar]\r\n", base.Pmax));
-			obj.Append(string.Format("Pmin: {0} [mbar]\r\n", base.Pmin));
-			obj.Append(string.Format("Filter: {0}\r\n", Filter));
-			return obj.ToString();
+			text.Append(string.Format("Delta T: {0} [{1} ms]\r\n", DeltaT, (double)DeltaT * (BaseClock + 1) * 0.5));
+			text.Append(string.Format("Pstat: {0} [mbar]\r\n", Pstat));
+			text.Append(string.Format("Pmax: {0} [mbar]\r\n", Pmax));
+			text.Append(string.Format("Pmin: {0} [mbar]\r\n", Pmin));
+			text.Append(string.Format("Filter: {0}\r\n", Filter));
+			return text.ToString();
 		}
 	}
 
-	public class SettingsV2 : PXD.Settings
+	public class SettingsV2 : Settings
 	{
 		public ushort BaseLine;
 
@@ -233,23 +232,23 @@ public class PXD
 		public void writeToPXD()
 		{
 			Comm.open();
-			LegacyTelegram legacyTelegram = new LegacyTelegram(90, 64)
+			LegacyTelegram T = new LegacyTelegram(90, 64)
 			{
 				DataLength = 12
 			};
-			legacyTelegram.setU16InTeleData(0, BaseClock);
+			T.setU16InTeleData(0, BaseClock);
 			// PeakLine goes in the high byte and BaseLine in the low byte, the reverse of the
 			// Data[8]/Data[9] split read in the constructor. Example: PeakLine 16, BaseLine 3
 			// gives (16 << 8) + 3 = 4099. BaseLine is masked to 8 bits and PeakLine items go up to
 			// 255, so the sum fits in a ushort.
 			int value = (PeakLine << 8) + (BaseLine & 0xFF);
-			legacyTelegram.setU16InTeleData(2, (ushort)value);
-			legacyTelegram.setU16InTeleData(4, Integral);
-			legacyTelegram.setU16InTeleData(6, Pstat);
-			legacyTelegram.setU16InTeleData(8, base.Pmax);
-			legacyTelegram.setU16InTeleData(10, base.Pmin);
-			legacyTelegram.setU16InTeleData(12, 0);
-			legacyTelegram.sendRecTele();
+			T.setU16InTeleData(2, (ushort)value);
+			T.setU16InTeleData(4, Integral);
+			T.setU16InTeleData(6, Pstat);
+			T.setU16InTeleData(8, Pmax);
+			T.setU16InTeleData(10, Pmin);
+			T.setU16InTeleData(12, 0);
+			T.sendRecTele();
 			Comm.close();
 		}
 	}
@@ -317,14 +316,14 @@ public class PXD
 		{
 			SN = T.getU32FromTeleData(0).ToString();
 			// Firmware version is sent in hundredths, so 215 shows as "V2.15".
-			Version = "V" + ((double)(int)T.getU16FromTeleData(4) / 100.0).ToString("0.00");
+			Version = "V" + (T.getU16FromTeleData(4) / 100.0).ToString("0.00");
 			BaseClock = T.getU16FromTeleData(6);
 			BaseClockCaption = Option.getCaption(BaseClockItems, BaseClock);
 			Pstat = T.getU16FromTeleData(12).ToString() + " mbar";
-			Increment1 = PXD.formatIncrement(T.getU16FromTeleData(14));
-			Increment2 = PXD.formatIncrement(T.getU16FromTeleData(16));
-			Increment3 = PXD.formatIncrement(T.getU16FromTeleData(18));
-			Increment4 = PXD.formatIncrement(T.getU16FromTeleData(20));
+			Increment1 = formatIncrement(T.getU16FromTeleData(14));
+			Increment2 = formatIncrement(T.getU16FromTeleData(16));
+			Increment3 = formatIncrement(T.getU16FromTeleData(18));
+			Increment4 = formatIncrement(T.getU16FromTeleData(20));
 			// The error word is a bit set: bit 0 Tmax, bit 1 Vref, bit 2 CRC. Other bits are
 			// ignored.
 			ErrFlagTmax = (ErrFlags & 1) > 0;
@@ -337,7 +336,7 @@ public class PXD
 		protected string[,] prefillTable()
 		{
 			// Rows 3 to 5 stay null here and are filled by the version-specific toTable overrides.
-			string[,] array = new string[14, 2]
+			string[,] table = new string[14, 2]
 			{
 				{ "Serial number", SN },
 				{ "Firmware version", Version },
@@ -354,16 +353,16 @@ public class PXD
 				{ null, null },
 				{ null, null }
 			};
-			array[11, 1] = ErrFlagTmax.ToString();
-			array[12, 0] = "Error flag Vref";
-			array[12, 1] = ErrFlagVref.ToString();
-			array[13, 0] = "Error flag CRC";
-			array[13, 1] = ErrFlagCRC.ToString();
-			return array;
+			table[11, 1] = ErrFlagTmax.ToString();
+			table[12, 0] = "Error flag Vref";
+			table[12, 1] = ErrFlagVref.ToString();
+			table[13, 0] = "Error flag CRC";
+			table[13, 1] = ErrFlagCRC.ToString();
+			return table;
 		}
 	}
 
-	public class OverviewV1 : PXD.Overview
+	public class OverviewV1 : Overview
 	{
 		[Category("2. Settings")]
 		[DisplayName("2.2. dP dynamic")]
@@ -387,23 +386,23 @@ public class PXD
 			deltaP = T.getU16FromTeleData(8).ToString() + " mbar";
 			// dt is shown in ms as ticks times the clock period from BaseClockItems, e.g. 20 ticks
 			// at 1.0 ms gives "20 ms".
-			deltaT = (double)T.getU16FromTeleData(10) * Option.getScale(BaseClockItems, BaseClock) + " ms";
+			deltaT = T.getU16FromTeleData(10) * Option.getScale(BaseClockItems, BaseClock) + " ms";
 		}
 
 		public override string[,] toTable()
 		{
-			string[,] array = prefillTable();
-			array[3, 0] = "dP dynamic";
-			array[3, 1] = deltaP.ToString();
-			array[4, 0] = "dT dynamic";
-			array[4, 1] = deltaT.ToString();
-			array[5, 0] = "Filter";
-			array[5, 1] = FilterCaption;
-			return array;
+			string[,] table = prefillTable();
+			table[3, 0] = "dP dynamic";
+			table[3, 1] = deltaP;
+			table[4, 0] = "dT dynamic";
+			table[4, 1] = deltaT;
+			table[5, 0] = "Filter";
+			table[5, 1] = FilterCaption;
+			return table;
 		}
 	}
 
-	public class OverviewV2 : PXD.Overview
+	public class OverviewV2 : Overview
 	{
 		[Category("2. Settings")]
 		[DisplayName("2.4. dP Max Base")]
@@ -430,14 +429,14 @@ public class PXD
 
 		public override string[,] toTable()
 		{
-			string[,] array = prefillTable();
-			array[3, 0] = "Base line";
-			array[3, 1] = BaseLineCaption;
-			array[4, 0] = "Peak line";
-			array[4, 1] = PeakLineCaption;
-			array[5, 0] = "Integral";
-			array[5, 1] = Integral.ToString();
-			return array;
+			string[,] table = prefillTable();
+			table[3, 0] = "Base line";
+			table[3, 1] = BaseLineCaption;
+			table[4, 0] = "Peak line";
+			table[4, 1] = PeakLineCaption;
+			table[5, 0] = "Integral";
+			table[5, 1] = Integral.ToString();
+			return table;
 		}
 	}
 
@@ -466,18 +465,18 @@ public class PXD
 		public void loadFromPXD(int PXD12, int MemIndex)
 		{
 			Comm.open();
-			LegacyTelegram legacyTelegram = new LegacyTelegram(90, 70, ((ushort)MemIndex));
-			LegacyTelegram legacyTelegram2 = legacyTelegram.sendRecTele();
-			IncrementCaption = PXD.formatIncrement(legacyTelegram2.getU16FromTeleData(0));
-			ushort u16FromTeleData = legacyTelegram2.getU16FromTeleData(2);
+			LegacyTelegram T = new LegacyTelegram(90, 70, (ushort)MemIndex);
+			LegacyTelegram R = T.sendRecTele();
+			IncrementCaption = formatIncrement(R.getU16FromTeleData(0));
+			ushort baseClock = R.getU16FromTeleData(2);
 			// PMax is taken from the header even for an empty memory.
-			PMax = legacyTelegram2.getU16FromTeleData(8);
+			PMax = R.getU16FromTeleData(8);
 			// An empty memory, counter 0xFFFF, skips the download entirely. Its Signal entries
 			// then stay null and only the captions are set.
 			if (IncrementCaption != "empty")
 			{
-				BaseClockCaption = Option.getCaption(BaseClockItems, u16FromTeleData);
-				Scale = Option.getScale(BaseClockItems, u16FromTeleData);
+				BaseClockCaption = Option.getCaption(BaseClockItems, baseClock);
+				Scale = Option.getScale(BaseClockItems, baseClock);
 				int min = MemIndex * 32;
 				// The dialog walks block numbers MemIndex * 32 through MemIndex * 32 + 31, one
 				// telegram per block.
@@ -513,25 +512,25 @@ public class PXD
 		{
 			// On entry e.Result holds the block number from the range given to Progress. On exit
 			// it is replaced by the progress text.
-			ushort num = Convert.ToUInt16(e.Result);
-			LegacyTelegram legacyTelegram = new LegacyTelegram(90, 67, num);
-			LegacyTelegram legacyTelegram2 = legacyTelegram.sendRecTele();
+			ushort block = Convert.ToUInt16(e.Result);
+			LegacyTelegram T = new LegacyTelegram(90, 67, block);
+			LegacyTelegram R = T.sendRecTele();
 			for (int i = 0; i < 32; i++)
 			{
-				// Slot in the 1024-point curve. Each block holds 32 samples and num % 32 is the
+				// Slot in the 1024-point curve. Each block holds 32 samples and block % 32 is the
 				// block's place within its memory, so 32 blocks fill it. Example: MemIndex 2 gives
 				// block 70, 70 % 32 = 6, and samples land at 192..223.
-				int num2 = i + 32 * (num % 32);
-				int u16FromTeleData = legacyTelegram2.getU16FromTeleData(i * 2);
+				int slot = i + 32 * (block % 32);
+				int pressure = R.getU16FromTeleData(i * 2);
 				// Index 255 is time zero, so earlier samples get negative times. Example: index 0
 				// at a 2.0 ms clock gives (0 - 255) * 2.0 = -510 ms.
-				double num3 = (double)(num2 - 255) * Scale;
-				Signal[num2] = new MeasPoint(num3, u16FromTeleData);
+				double time = (slot - 255) * Scale;
+				Signal[slot] = new MeasPoint(time, pressure);
 			}
 			System.Threading.Thread.Sleep(50);
 			// Counts blocks within this memory from 1, so block 70 shows "7 of 32".
-			int num4 = Convert.ToUInt16(e.Result) % 32 + 1;
-			e.Result = $"{num4} of 32";
+			int blockInMemory = block % 32 + 1;
+			e.Result = $"{blockInMemory} of 32";
 		}
 	}
 
@@ -631,20 +630,20 @@ public class PXD
 		/// </summary>
 		public void writeToPXD()
 		{
-			LegacyTelegram legacyTelegram = new LegacyTelegram(90, 100)
+			LegacyTelegram T = new LegacyTelegram(90, 100)
 			{
 				DataLength = 14
 			};
-			legacyTelegram.setU16InTeleData(0, PCalZero);
-			legacyTelegram.setU16InTeleData(2, PCalGain);
+			T.setU16InTeleData(0, PCalZero);
+			T.setU16InTeleData(2, PCalGain);
 			// The 32-bit serial number is sent high word first, at offset 4, then the low word at
 			// offset 6.
-			legacyTelegram.setU16InTeleData(4, (ushort)(SN >> 16));
-			legacyTelegram.setU16InTeleData(6, (ushort)(SN & 0xFFFF));
-			legacyTelegram.setU16InTeleData(8, ADCTmax);
-			legacyTelegram.setU16InTeleData(10, CodeCRC);
-			legacyTelegram.setU16InTeleData(12, CalCRC);
-			legacyTelegram.sendRecTele();
+			T.setU16InTeleData(4, (ushort)(SN >> 16));
+			T.setU16InTeleData(6, (ushort)(SN & 0xFFFF));
+			T.setU16InTeleData(8, ADCTmax);
+			T.setU16InTeleData(10, CodeCRC);
+			T.setU16InTeleData(12, CalCRC);
+			T.sendRecTele();
 		}
 	}
 }
