@@ -13,13 +13,13 @@ namespace obdator.TORVATRO
 		{
 			public static readonly Option[] DIPSwitch = new Option[]
 			{
-				new Option("PXD1", (ushort)0),
-				new Option("PXD1 AND Slave", (ushort)2),
-				new Option("PXD1 AND Master", (ushort)4),
-				new Option("PXD1 OR PXD2", (ushort)6),
-				new Option("PXD1 AND PXD2", (ushort)8),
-				new Option("PXD1 2oo3 Slave", (ushort)10),
-				new Option("PXD1,PXD2 2oo3 Master", (ushort)12)
+				new Option("PXD1", 0),
+				new Option("PXD1 AND Slave", 2),
+				new Option("PXD1 AND Master", 4),
+				new Option("PXD1 OR PXD2", 6),
+				new Option("PXD1 AND PXD2", 8),
+				new Option("PXD1 2oo3 Slave", 10),
+				new Option("PXD1,PXD2 2oo3 Master", 12)
 			};
 			[Category("1. Identification")]
 			[DisplayName("1.1. Serial number")]
@@ -43,7 +43,7 @@ namespace obdator.TORVATRO
 
 			public StatusLOG(LegacyTelegram T)
 			{
-				ushort U16DipSwitch = 0x63;
+				ushort U16DipSwitch;
 				SN = T.getU32FromTeleData(0).ToString();
 				// Only bits 1 to 3 select the mode, so the result is always even and at most 14,
 				// matching the DIPSwitch table keys.
@@ -56,9 +56,9 @@ namespace obdator.TORVATRO
 		}
 		private static LogEntry getEntry(ushort Index)
 		{
-			LegacyTelegram idx = new LegacyTelegram(0xA0, 101, Index);
+			LegacyTelegram T = new LegacyTelegram(0xA0, 101, Index);
 			LogEntry retVal;
-			LegacyTelegram inspectDateTimeTele = idx.sendRecTele();
+			LegacyTelegram inspectDateTimeTele = T.sendRecTele();
 			// A first data word of all ones marks an unused slot; it is returned as an "empty"
 			// entry rather than parsed, because its bytes would not form a valid date.
 			if (inspectDateTimeTele.getU32FromTeleData(0) == UInt32.MaxValue)
@@ -82,8 +82,7 @@ namespace obdator.TORVATRO
 		{
 			Comm.open();
 			LegacyTelegram T = new LegacyTelegram(0xA0, 100);
-			LegacyTelegram RecTel;
-			RecTel = T.sendRecTele();
+			LegacyTelegram RecTel = T.sendRecTele();
 			Comm.close();
 			return new StatusLOG(RecTel);
 		}
@@ -101,11 +100,11 @@ namespace obdator.TORVATRO
         {
             Comm.open();
             LegacyTelegram Tele = new LegacyTelegram(0xA0, 103);
-            LegacyTelegram TeleMin = Tele.sendRecTele();
+            LegacyTelegram TeleDT = Tele.sendRecTele();
             Comm.close();
             // The byte order is minute, second, day, hour, year minus 2000, month; setDateTime
             // writes the same layout, so the two must change together.
-            return (new DateTime(TeleMin.Data[4] + 2000, TeleMin.Data[5], TeleMin.Data[2], TeleMin.Data[3], TeleMin.Data[0], TeleMin.Data[1]));
+            return (new DateTime(TeleDT.Data[4] + 2000, TeleDT.Data[5], TeleDT.Data[2], TeleDT.Data[3], TeleDT.Data[0], TeleDT.Data[1]));
         }
 
 		public static void setDateTime(DateTime DT)
@@ -167,13 +166,13 @@ namespace obdator.TORVATRO
 	{
 		public static readonly Option[] LogStatus = new Option[]
 		{
-			new Option("REV", (ushort)0),
-			new Option("NOR", (ushort)2),
-			new Option("FIR", (ushort)3),
-			new Option("SER", (ushort)4),
-			new Option("ERR", (ushort)5),
-			new Option("PDW", (ushort)14),
-			new Option("PUP", (ushort)15)
+			new Option("REV", 0),
+			new Option("NOR", 2),
+			new Option("FIR", 3),
+			new Option("SER", 4),
+			new Option("ERR", 5),
+			new Option("PDW", 14),
+			new Option("PUP", 15)
 		};
 		public DateTime TimeStamp { get; }
 

@@ -552,7 +552,7 @@ namespace obdator.TORVATRO
             this.MinimizeBox = false;
             this.Name = "Report";
             this.Text = "Report";
-            this.Load += new System.EventHandler(this.ReportSetup_Load);
+            this.Load += new System.EventHandler(this.Report_Load);
             this.tableLayoutBase.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tabMain)).EndInit();
             this.tabMain.ResumeLayout(false);

@@ -2,7 +2,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System;
-using System.Configuration;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace obdator.TORVATRO
             InitializeComponent();
         }
 
-        private void ReportSetup_Load(object sender, EventArgs e)
+        private void Report_Load(object sender, EventArgs e)
         {
             txtTemplateFile.Text = Properties.Settings.Default.ReportTemplate;
             txtDefaultFolder.Text = Properties.Settings.Default.ReportDirectory;
@@ -412,9 +411,9 @@ namespace obdator.TORVATRO
                 {
                     LOG.setComChannel(2);
                     Thread.Sleep(1000);
-                    PXD.Overview PXD1status = PXD.getPxdOverview();
+                    PXD.Overview PXD2status = PXD.getPxdOverview();
                     LOG.setComChannel(0);
-                    insertTable(PXD1status.toTable(), 2, 0, 5);
+                    insertTable(PXD2status.toTable(), 2, 0, 5);
                     labPXD2Overview.Text = "inserted";
                 }
                 catch (Exception ex)
