@@ -1,6 +1,5 @@
 using System;
 using System.IO.Ports;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
@@ -27,7 +26,7 @@ namespace obdator.TORVATRO {
 		private DevExpress.XtraBars.Navigation.AccordionControlSeparator accordionControlSeparator2;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accGroupPanel;
 		private DevExpress.XtraBars.Navigation.AccordionControlSeparator accordionControlSeparator3;
-		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemPanleOverview;
+		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemPanelOverview;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemScanAISC;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accGroupAISC;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemRefreshAISC;
@@ -42,7 +41,7 @@ namespace obdator.TORVATRO {
 		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel7;
 		private DevExpress.XtraVerticalGrid.PropertyGridControl propertyGridPXD1;
 		private DevExpress.XtraVerticalGrid.PropertyDescriptionControl propertyDescriptionPXD1;
-		private DevExpress.XtraBars.Navigation.AccordionControlElement accEDlemSettingsPXD1;
+		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemSettingsPXD1;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accGroupAdvancedPXD1;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accElemClearMemPXD1;
 		private DevExpress.XtraTab.XtraTabPage pageStart;
@@ -103,7 +102,7 @@ namespace obdator.TORVATRO {
 		private DevExpress.XtraGrid.Columns.GridColumn colInputs;
 		private DevExpress.XtraEditors.SimpleButton btnCopyClip;
 		private DevExpress.XtraSplashScreen.SplashScreenManager splashMgr;
-		private DevExpress.XtraBars.Navigation.AccordionControlElement accGroup;
+		private DevExpress.XtraBars.Navigation.AccordionControlElement accGroupMaintenance;
 		private DevExpress.XtraBars.Navigation.AccordionControlElement accElementProgAiscAddr;
 		private DevExpress.XtraBars.Navigation.AccordionControlSeparator accordionControlSeparator5;
 
@@ -151,7 +150,7 @@ namespace obdator.TORVATRO {
 			Properties.Settings.Default.Save();
 			Comm.setPortName(Properties.Settings.Default.ComPort);
 		}
-		private void accElemPanleOverview_Click(object sender, EventArgs e) {
+		private void accElemPanelOverview_Click(object sender, EventArgs e) {
 			splashMgr.ShowWaitForm();
 			splashMgr.SetWaitFormDescription("Reading Panel overview");
 			try {
@@ -281,7 +280,7 @@ namespace obdator.TORVATRO {
 		}
 
 
-		private void accEDlemSettingsPXD1_Click(object sender, EventArgs e) {
+		private void accElemSettingsPXD1_Click(object sender, EventArgs e) {
 			// The overview is read again only when the dialog returns OK, so the page shows the
 			// settings now in the device.
 			if (new PXDSettings(1).ShowDialog() == System.Windows.Forms.DialogResult.OK) {
@@ -421,7 +420,7 @@ namespace obdator.TORVATRO {
 			showMemoryGraph(2, 3);
 		}
 		#endregion
-		#region PXD ReadTime Reading
+		#region PXD Real Time Reading
 		private void accElemPXD1RT_Click(object sender, EventArgs e) {
 			new PXDRealTime(1).ShowDialog();
 		}
@@ -668,7 +667,7 @@ namespace obdator.TORVATRO {
 			accGroupPXD1 = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemPXD1Overview = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accGroupAdvancedPXD1 = new DevExpress.XtraBars.Navigation.AccordionControlElement();
-			accEDlemSettingsPXD1 = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+			accElemSettingsPXD1 = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemClearMemPXD1 = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemPXD1RT = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemPXD1Cal = new DevExpress.XtraBars.Navigation.AccordionControlElement();
@@ -682,7 +681,7 @@ namespace obdator.TORVATRO {
 			accElemRTC = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accordionControlSeparator2 = new DevExpress.XtraBars.Navigation.AccordionControlSeparator();
 			accGroupPanel = new DevExpress.XtraBars.Navigation.AccordionControlElement();
-			accElemPanleOverview = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+			accElemPanelOverview = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accGroupAISC = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemScanAISC = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElemRefreshAISC = new DevExpress.XtraBars.Navigation.AccordionControlElement();
@@ -690,7 +689,7 @@ namespace obdator.TORVATRO {
 			accGroupReport = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElementCreate = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accordionControlSeparator4 = new DevExpress.XtraBars.Navigation.AccordionControlSeparator();
-			accGroup = new DevExpress.XtraBars.Navigation.AccordionControlElement();
+			accGroupMaintenance = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accElementProgAiscAddr = new DevExpress.XtraBars.Navigation.AccordionControlElement();
 			accordionControlSeparator5 = new DevExpress.XtraBars.Navigation.AccordionControlSeparator();
 			accGroupLicense = new DevExpress.XtraBars.Navigation.AccordionControlElement();
@@ -1327,7 +1326,7 @@ namespace obdator.TORVATRO {
 				accordionControlSeparator3,
 				accGroupReport,
 				accordionControlSeparator4,
-				accGroup,
+				accGroupMaintenance,
 				accordionControlSeparator5,
 				accGroupLicense});
 			Accordion.Location = new System.Drawing.Point(3, 3);
@@ -1419,7 +1418,7 @@ namespace obdator.TORVATRO {
 			// accGroupAdvancedPXD1
 			// 
 			accGroupAdvancedPXD1.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[] {
-				accEDlemSettingsPXD1,
+				accElemSettingsPXD1,
 				accElemClearMemPXD1,
 				accElemPXD1RT,
 				accElemPXD1Cal});
@@ -1431,17 +1430,17 @@ namespace obdator.TORVATRO {
 			accGroupAdvancedPXD1.SuperTip = superToolTip6;
 			accGroupAdvancedPXD1.Text = "Advanced";
 			// 
-			// accEDlemSettingsPXD1
+			// accElemSettingsPXD1
 			// 
-			accEDlemSettingsPXD1.Name = "accEDlemSettingsPXD1";
-			accEDlemSettingsPXD1.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+			accElemSettingsPXD1.Name = "accElemSettingsPXD1";
+			accElemSettingsPXD1.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
 			toolTipTitleItem7.Text = "Settings";
 			toolTipItem7.Text = "Settings of the PXD1.\r\n";
 			superToolTip7.Items.Add(toolTipTitleItem7);
 			superToolTip7.Items.Add(toolTipItem7);
-			accEDlemSettingsPXD1.SuperTip = superToolTip7;
-			accEDlemSettingsPXD1.Text = "Settings";
-			accEDlemSettingsPXD1.Click += new System.EventHandler(accEDlemSettingsPXD1_Click);
+			accElemSettingsPXD1.SuperTip = superToolTip7;
+			accElemSettingsPXD1.Text = "Settings";
+			accElemSettingsPXD1.Click += new System.EventHandler(accElemSettingsPXD1_Click);
 			// 
 			// accElemClearMemPXD1
 			// 
@@ -1586,7 +1585,7 @@ namespace obdator.TORVATRO {
 			// accGroupPanel
 			// 
 			accGroupPanel.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[] {
-				accElemPanleOverview,
+				accElemPanelOverview,
 				accGroupAISC});
 			accGroupPanel.Name = "accGroupPanel";
 			toolTipTitleItem19.Text = "Panel";
@@ -1596,17 +1595,17 @@ namespace obdator.TORVATRO {
 			accGroupPanel.SuperTip = superToolTip19;
 			accGroupPanel.Text = "Panel";
 			// 
-			// accElemPanleOverview
+			// accElemPanelOverview
 			// 
-			accElemPanleOverview.Name = "accElemPanleOverview";
-			accElemPanleOverview.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
+			accElemPanelOverview.Name = "accElemPanelOverview";
+			accElemPanelOverview.Style = DevExpress.XtraBars.Navigation.ElementStyle.Item;
 			toolTipTitleItem20.Text = "Overview";
 			toolTipItem20.Text = "Overview of PANEL.";
 			superToolTip20.Items.Add(toolTipTitleItem20);
 			superToolTip20.Items.Add(toolTipItem20);
-			accElemPanleOverview.SuperTip = superToolTip20;
-			accElemPanleOverview.Text = "Overview";
-			accElemPanleOverview.Click += new System.EventHandler(accElemPanleOverview_Click);
+			accElemPanelOverview.SuperTip = superToolTip20;
+			accElemPanelOverview.Text = "Overview";
+			accElemPanelOverview.Click += new System.EventHandler(accElemPanelOverview_Click);
 			// 
 			// accGroupAISC
 			// 
@@ -1672,12 +1671,12 @@ namespace obdator.TORVATRO {
 			// 
 			accordionControlSeparator4.Name = "accordionControlSeparator4";
 			// 
-			// accGroup
+			// accGroupMaintenance
 			// 
-			accGroup.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[] {
+			accGroupMaintenance.Elements.AddRange(new DevExpress.XtraBars.Navigation.AccordionControlElement[] {
 				accElementProgAiscAddr});
-			accGroup.Name = "accGroup";
-			accGroup.Text = "Maintenance";
+			accGroupMaintenance.Name = "accGroupMaintenance";
+			accGroupMaintenance.Text = "Maintenance";
 			// 
 			// accElementProgAiscAddr
 			// 

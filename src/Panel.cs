@@ -1,4 +1,3 @@
-using DevExpress.XtraSpreadsheet.Functions;
 using System;
 using System.ComponentModel;
 
@@ -61,7 +60,7 @@ namespace obdator.TORVATRO
 
                 // Bits 0 to 3 are fault flags and bits 8 to 11 are bus and output flags. Bits 4 to
                 // 7 and 14 to 15 are not read.
-                UInt32 status_mask = (UInt16)T.getU16FromTeleData(6);
+                UInt32 status_mask = T.getU16FromTeleData(6);
                 AISC_SumError = (status_mask & (1 << 0)) != 0;
                 CRC_Err = (status_mask & (1 << 1)) != 0;
                 HW_Err = (status_mask & (1 << 2)) != 0;
@@ -84,8 +83,7 @@ namespace obdator.TORVATRO
             LegacyTelegram rx = tx.sendRecTele();
             Comm.close();
 
-            StatusPanel sT = new StatusPanel(rx);
-            return sT;
+            return new StatusPanel(rx);
         }
     }
 }

@@ -56,7 +56,7 @@ public class SerialLineTests
 		using (var form = new MainForm())
 		{
 			form.Show();
-			Assert.Equal("", Handler(form, "accElemPanleOverview_Click"));
+			Assert.Equal("", Handler(form, "accElemPanelOverview_Click"));
 			s = (Panel.StatusPanel)Field<PropertyGridControl>(form, "propGridPanel").SelectedObject;
 		}
 		Assert.Equal("3107", s.SN);

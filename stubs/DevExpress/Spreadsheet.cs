@@ -105,9 +105,3 @@ namespace DevExpress.XtraSpreadsheet
 		}
 	}
 }
-
-namespace DevExpress.XtraSpreadsheet.Functions
-{
-	// Panel names this namespace and uses nothing from it.
-	internal class Placeholder { }
-}
