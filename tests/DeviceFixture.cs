@@ -23,6 +23,8 @@ public class DeviceFixture : IDisposable
 			dir = Path.GetDirectoryName(dir) ?? throw new FileNotFoundException("stubs/Device/run-device not found");
 		Port = "COM" + Process.GetCurrentProcess().Id;
 		obdator.TORVATRO.Properties.Settings.Default.ComPort = Port;
+		// Saved, so that the upgrade on a first start reloads this port rather than the default.
+		obdator.TORVATRO.Properties.Settings.Default.Save();
 		Socat = Process.Start(new ProcessStartInfo("sh", string.Format("\"{0}\" \"{1}\"", Path.Combine(dir, "stubs/Device/run-device"), Port)) { UseShellExecute = false });
 		for (int i = 0; i < 100 && !File.Exists(Port); i++)
 			Thread.Sleep(100);
